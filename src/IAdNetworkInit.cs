@@ -1,0 +1,8 @@
+namespace WelbeVel.Ads.Api {
+    public interface IAdNetworkInit {
+        /// <summary>
+        /// Parameters are untyped, so each provider defines what it expects.
+        /// </summary>
+        void Init(params object[] parameters);
+    }
+}
