@@ -62,5 +62,14 @@ namespace WelbeVel.Ads.Api.Tests {
 
             Assert.Equal(new[] { "failed" }, ran);
         }
+
+        [Fact]
+        public void AnAdvertisementForNullFailsToShowARewardedVideo() {
+            var factory = new AdHandlerFactory(new AdNetworkFactory());
+
+            new Advertisement(factory.GetService("Null")).ShowRewardedVideoAd(Log("succes"), Log("closed"), Log("failed"));
+
+            Assert.Equal(new[] { "failed" }, ran);
+        }
     }
 }
