@@ -12,6 +12,13 @@ namespace WelbeVel.Ads.Api {
             this.network = network;
         }
 
+        private static Action<string> StopListeningThenRun(Action stopListening, Action callback) {
+            return source => {
+                stopListening();
+                if (callback != null) callback();
+            };
+        }
+
         public string Identifier {
             get { return network.Identifier; }
         }
@@ -26,14 +33,8 @@ namespace WelbeVel.Ads.Api {
                 network.OnInterstitialAdHide -= hidden;
                 network.OnInterstitialAdShowFailed -= failed;
             };
-            hidden = source => {
-                stopListening();
-                if (onClosed != null) onClosed();
-            };
-            failed = source => {
-                stopListening();
-                if (onFailed != null) onFailed();
-            };
+            hidden = StopListeningThenRun(stopListening, onClosed);
+            failed = StopListeningThenRun(stopListening, onFailed);
             // Listen before calling: a network may fail inside the call.
             network.OnInterstitialAdHide += hidden;
             network.OnInterstitialAdShowFailed += failed;
@@ -51,18 +52,9 @@ namespace WelbeVel.Ads.Api {
                 network.OnRewardedVideoAdHide -= hidden;
                 network.OnRewardedVideoAdShowFailed -= failed;
             };
-            rewarded = source => {
-                network.OnRewardedVideoAdResultComplete -= rewarded;
-                if (onSucces != null) onSucces();
-            };
-            hidden = source => {
-                stopListening();
-                if (onClosed != null) onClosed();
-            };
-            failed = source => {
-                stopListening();
-                if (onFailed != null) onFailed();
-            };
+            rewarded = StopListeningThenRun(() => network.OnRewardedVideoAdResultComplete -= rewarded, onSucces);
+            hidden = StopListeningThenRun(stopListening, onClosed);
+            failed = StopListeningThenRun(stopListening, onFailed);
             network.OnRewardedVideoAdResultComplete += rewarded;
             network.OnRewardedVideoAdHide += hidden;
             network.OnRewardedVideoAdShowFailed += failed;
